@@ -4,6 +4,23 @@ using System.ComponentModel;
 namespace Ixretec.RemoteUpdate
 {
 	/// <summary>
+	/// Whether the modem sends GPS reports that are invalid.
+	/// </summary>
+	public enum UpdateRequest1BlockInvalidGpsReportsValue
+	{
+		/// <summary>
+		/// (0) Send all reports regardless.
+		/// </summary>
+		[Description("All Reports Regardless")]
+		AllReportsRegardless = 0,
+		/// <summary>
+		/// (1) Block the invalid reports.
+		/// </summary>
+		[Description("Block Invalid Reports")]
+		BlockInvalidReports = 1,
+	}
+
+	/// <summary>
 	/// specifies what types of GPS reports are to be ignored when checking if the GPS report is invalid, is the same place as the last
 	/// report, or has the fix change too much.
 	/// </summary>
@@ -312,6 +329,13 @@ namespace Ixretec.RemoteUpdate
 	}
 
 	/// <summary>
+	/// The format of the reports. No format is named, so the editor shows the numbers.
+	/// </summary>
+	public enum UpdateRequest3ReportFormatValue
+	{
+	}
+
+	/// <summary>
 	/// sets the response method.
 	/// </summary>
 	public enum UpdateRequest3ResponseMethodValue
@@ -355,6 +379,25 @@ namespace Ixretec.RemoteUpdate
 		SkipUntilMotion = 2,
 	}
 	
+	/// <summary>
+	/// The pins that signal, one bit a pin.
+	/// </summary>
+	[Flags()]
+	public enum UpdateRequest3SignalingPins
+	{
+		None = 0,
+		[Description("Pin 0")]
+		Pin0 = 1,
+		[Description("Pin 1")]
+		Pin1 = 2,
+		[Description("Pin 2")]
+		Pin2 = 4,
+		[Description("Pin 3")]
+		Pin3 = 8,
+		[Description("Pin 4")]
+		Pin4 = 16,
+	}
+
 	/// <summary>
 	/// SMS destination type
 	/// </summary>
@@ -401,13 +444,13 @@ namespace Ixretec.RemoteUpdate
 	{
 		/// <summary>
 		/// Zero, and the default of an unset field, so a tag that was never assigned reads as
-		/// Unknown. After it the values run from 1 to 102 without gaps.
+		/// Unknown. After it the values run from 1 to 103 without gaps.
 		/// </summary>
 		Unknown = 0,
-		AddCallOutSchedule = 1,
+		AddCallOutTimesToSchedule = 1,
 		AddGeofence = 2,
-		AddModifyCannedMessage = 3,
-		AddModifyContact = 4,
+		AddCannedMessage = 3,
+		AddContact = 4,
 		AwakeTimeBetweenReports = 5,
 		AwakeTimeToKeepTrying = 6,
 		BlockInvalidGpsReports = 7,
@@ -421,7 +464,7 @@ namespace Ixretec.RemoteUpdate
 		DataLoggingEnabled = 15,
 		DecryptionKey = 16,
 		DelayFirstReport = 17,
-		DelayFirstReportWhileInMotion = 18,
+		DelayFirstReportInMotion = 18,
 		DeleteCannedMessage = 19,
 		DeleteContact = 20,
 		EmergencyAcknowledgement = 21,
@@ -441,7 +484,7 @@ namespace Ixretec.RemoteUpdate
 		GsmSendMethod = 35,
 		GsmTcpConnectionType = 36,
 		GsmTcpDestination = 37,
-		GsmTcpTimeOuts = 38,
+		GsmTcpTimeouts = 38,
 		IgnoreTestAndEmergencySwitches = 39,
 		IncludeGpsInMessages = 40,
 		InputPin = 41,
@@ -471,9 +514,10 @@ namespace Ixretec.RemoteUpdate
 		PollStatistics = 65,
 		PowerUpDelay = 66,
 		PowerUpTimeout = 67,
+		Property = 103,
 		QueuedReports = 68,
 		RemoteUpdateTimeCheckEnabled = 69,
-		RemoveCallOutSchedule = 70,
+		RemoveCallOutTimesFromSchedule = 70,
 		RemoveGeofence = 71,
 		ReportFlood = 72,
 		ReportFormat = 73,
@@ -506,7 +550,7 @@ namespace Ixretec.RemoteUpdate
 		VoiceEncryptionKey = 100,
 		ZeroizeFirmware = 101,
 		/// <summary>
-		/// Highest value in use, so the next tag added takes 103.
+		/// Property holds 103, the highest value in use, so the next tag added takes 104.
 		/// </summary>
 		ZeroizeKeys = 102,
 	}
