@@ -98,8 +98,12 @@ namespace Ixretec
 			{
 				this.profileTypeComboBox.Items.Add(NoProfile);
 				this.profileTypeComboBox.Items.AddRange(profileTypes.ToArray());
+				this.profileTypeComboBox.SelectedIndex = 0;
 			}
-			OnProfileTypeComboBoxSelectedIndexChanged(sender, e);
+			else
+			{
+				OnProfileTypeComboBoxSelectedIndexChanged(sender, e);
+			}
 			ShowEditors();
 		}
 

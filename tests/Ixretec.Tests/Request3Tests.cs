@@ -31,6 +31,26 @@ namespace Ixretec.Tests
         }
 
         [Fact]
+        public void EveryCatalogueItemIsAddedEditedAndRemoved()
+        {
+            var wrapper = new UpdateRequest3Wrapper(UpdateRequest3Info.GetGeneric());
+            var types = wrapper.GetItemTypes(null);
+            Assert.Equal(97, types.Count);
+            foreach (var type in types)
+            {
+                var index = wrapper.AddItem(null, 0, type);
+                var display = wrapper.Items[index].DisplayString;
+                Assert.True(wrapper.UpdateItem(index, wrapper.GetItemEditors(index)), type.Name);
+                Assert.Equal(display, wrapper.Items[index].DisplayString);
+            }
+            while (wrapper.Items.Count > 0)
+            {
+                wrapper.RemoveItem(0);
+            }
+            Assert.Equal(new byte[] { 3 }, TestHelpers.Unscramble(wrapper.GetData()));
+        }
+
+        [Fact]
         public void ProfileItemsGoInTheirHeadersBlock()
         {
             var wrapper = new UpdateRequest3Wrapper(UpdateRequest3Info.Get9602Gsm130To134());
