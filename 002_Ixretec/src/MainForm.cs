@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Windows.Forms;
 
-using Ixretec.RemoteUpdate;
 using Ixretec.RemoteUpdateEditor;
 using Ixretec.RemoteUpdateEditor.Editors;
 using Ixretec.SbdDirectIP;
