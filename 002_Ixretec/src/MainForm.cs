@@ -164,7 +164,7 @@ namespace Ixretec
 			{
 				e.Graphics.FillRectangle(brush, e.Bounds);
 			}
-			TextRenderer.DrawText(e.Graphics, this.itemsListBox.GetItemText(this.itemsListBox.Items[e.Index]), e.Font, e.Bounds, selected ? SystemColors.HighlightText : foreground ?? e.ForeColor, TextFormatFlags.Left);
+			TextRenderer.DrawText(e.Graphics, this.itemsListBox.GetItemText(this.itemsListBox.Items[e.Index]), e.Font, e.Bounds, selected ? SystemColors.HighlightText : foreground ?? e.ForeColor, TextFormatFlags.Left | TextFormatFlags.SingleLine);
 		}
 
 		void OnItemsListBoxSelectedIndexChanged(object sender, EventArgs e)
@@ -194,6 +194,7 @@ namespace Ixretec
 				return;
 			}
 			this.wrapper.UpdateItem(this.itemsListBox.SelectedIndex, this.editors);
+			this.itemsListBox.Invalidate();
 			this.statusLabel.Text = string.Empty;
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -127,6 +128,33 @@ namespace Ixretec.Tests
             Click("addButton");
             Assert.Equal("The update already holds that item.", Status);
             Assert.Contains("Time Between Reports", Control<TextBox>("helpTextBox").Text);
+        }
+
+        [Fact]
+        public void TheListShowsALongItemWholeAndAnAppliedEditAtOnce()
+        {
+            Choose("modemComboBox", "SHOUT ts 2.1.0");
+            Choose("itemTypeComboBox", "Decryption Key");
+            Click("addButton");
+            var list = Control<ListBox>("itemsListBox");
+            using (var bitmap = new Bitmap(list.Width, list.Height))
+            {
+                list.DrawToBitmap(bitmap, new Rectangle(Point.Empty, list.Size));
+                var rowEnd = Enumerable.Range(list.Width * 3 / 4, list.Width / 5).Select(x => bitmap.GetPixel(x, list.ItemHeight / 2)).Distinct();
+                Assert.True(rowEnd.Count() > 1, "The key's zeros run on to the list's right side.");
+            }
+
+            Choose("modemComboBox", "9601-DGS 1.0.0 - 3.0.1");
+            Choose("itemTypeComboBox", "Timings");
+            Click("addButton");
+            var timeBetween = Control<Panel>("editorsPanel").Controls.Cast<Control>().Single(e => TestHelpers.All<Label>(e).Any(l => l.Text.StartsWith("Time Between")));
+            TestHelpers.Find<NumericUpDown>(timeBetween, "secondsNumericUpDown").Value = 600;
+            Application.DoEvents();
+            var invalidated = false;
+            list.Invalidated += (s, e) => invalidated = true;
+            Click("applyButton");
+            Assert.StartsWith("Timings: TBR: 10 Mins", ListedItems()[0]);
+            Assert.True(invalidated);
         }
 
         [Fact]
