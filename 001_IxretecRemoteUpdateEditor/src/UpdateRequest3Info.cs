@@ -1197,7 +1197,7 @@ namespace Ixretec.RemoteUpdateEditor
                             .SetRange("60-3600:60")
                     .Add(UpdateRequest3Tag.MotionSensorWait)
                         .WithField(0)
-                            .SetRange("0-1440")
+                            .SetRange("0-86400:60")
                     .Add(UpdateRequest3Tag.StartupProfile)
                         .WithField(0)
                             .SetRange("0-1")

@@ -409,6 +409,7 @@ namespace Ixretec
 			this.emailPasswordTextBox.Name = "emailPasswordTextBox";
 			this.emailPasswordTextBox.Size = new System.Drawing.Size(242, 23);
 			this.emailPasswordTextBox.TabIndex = 1;
+			this.emailPasswordTextBox.UseSystemPasswordChar = true;
 			// 
 			// emailFromAddressFlowLayoutPanel
 			// 

@@ -27,18 +27,38 @@ namespace Ixretec.Tests
         }
 
         [Fact]
+        public void DecimalEditorsShowTheFractionUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var range = new Range(new RangeSpan(0, 10, 0.25m));
+                Assert.Equal(2, TestHelpers.Find<NumericUpDown>(new DecimalEditor("Value", 2.75m, range)).DecimalPlaces);
+                Assert.Equal(2, TestHelpers.Find<NumericUpDown>(new NullableDecimalEditor("Value", "None", 2.75m, range)).DecimalPlaces);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TimeSpanEditorKeepsTheValueOnItsRange()
         {
             var editor = new TimeSpanEditor("Duration", 1270, 0, 1275, 5);
+            var minutes = TestHelpers.Find<NumericUpDown>(editor, "minutesNumericUpDown");
             var seconds = TestHelpers.Find<NumericUpDown>(editor, "secondsNumericUpDown");
 
-            seconds.Value = 93;
+            minutes.Value = 1;
+            seconds.Value = 33;
             Assert.Equal(TimeSpan.FromSeconds(95), editor.Value);
-            seconds.Value = 1271;
+            minutes.Value = 21;
+            seconds.Value = 11;
             Assert.Equal(TimeSpan.FromSeconds(1270), editor.Value);
             seconds.UpButton();
             Assert.Equal(TimeSpan.FromSeconds(1275), editor.Value);
-            Assert.Equal(1275, seconds.Value);
+            Assert.Equal(15, seconds.Value);
         }
 
         [Fact]
@@ -105,7 +125,7 @@ namespace Ixretec.Tests
             Assert.False(span.Contains(8));
             Assert.Equal(10, span.Next(9));
             Assert.Equal(6, span.Previous(7));
-            Assert.Equal(4, span.Count());
+            Assert.Equal(5, span.Count());
             Assert.Equal(new decimal[] { 2, 4, 6 }, new Range("2-6:2,4").ToArray());
         }
     }

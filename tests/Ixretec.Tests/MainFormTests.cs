@@ -148,7 +148,7 @@ namespace Ixretec.Tests
             Choose("itemTypeComboBox", "Timings");
             Click("addButton");
             var timeBetween = Control<Panel>("editorsPanel").Controls.Cast<Control>().Single(e => TestHelpers.All<Label>(e).Any(l => l.Text.StartsWith("Time Between")));
-            TestHelpers.Find<NumericUpDown>(timeBetween, "secondsNumericUpDown").Value = 600;
+            TestHelpers.Find<NumericUpDown>(timeBetween, "minutesNumericUpDown").Value = 10;
             Application.DoEvents();
             var invalidated = false;
             list.Invalidated += (s, e) => invalidated = true;

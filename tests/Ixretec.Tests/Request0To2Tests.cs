@@ -67,7 +67,8 @@ namespace Ixretec.Tests
             wrapper.AddItem(null, 0, Type(wrapper, "TestTimings"));
 
             var editors = wrapper.GetItemEditors(1);
-            TestHelpers.Find<NumericUpDown>(editors[0], "secondsNumericUpDown").Value = 450;
+            TestHelpers.Find<NumericUpDown>(editors[0], "minutesNumericUpDown").Value = 7;
+            TestHelpers.Find<NumericUpDown>(editors[0], "secondsNumericUpDown").Value = 30;
             wrapper.UpdateItem(1, editors);
             Assert.Equal("TBR: 7 Mins 30 Secs, TTKT: 21 Mins 15 Secs", wrapper.Items[1].DisplayString);
             wrapper.RemoveItem(0);

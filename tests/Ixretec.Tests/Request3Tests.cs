@@ -111,6 +111,17 @@ namespace Ixretec.Tests
         }
 
         [Fact]
+        public void TheLp130To144MotionSensorWaitTakesAnHour()
+        {
+            var wrapper = new UpdateRequest3Wrapper(UpdateRequest3Info.Get9602LP130To144());
+            var index = Add(wrapper, null, 0, "Motion Sensor Wait");
+            var editors = wrapper.GetItemEditors(index);
+            TestHelpers.Find<NumericUpDown>(editors[0], "secondsNumericUpDown").Value = 3600;
+            wrapper.UpdateItem(index, editors);
+            Assert.Equal("1 Hr", wrapper.Items[index].DisplayString);
+        }
+
+        [Fact]
         public void TheShoutGsm110To111ItemHeaderHasAOneByteLength()
         {
             var wrapper = new UpdateRequest3Wrapper(UpdateRequest3Info.GetShoutGsm110To111());

@@ -17,6 +17,7 @@ namespace Ixretec.Tests
                 Assert.Equal("old.example.com", TestHelpers.Find<TextBox>(dialog, "emailHostTextBox").Text);
                 Assert.Equal("25", TestHelpers.Find<TextBox>(dialog, "emailPortTextBox").Text);
                 Assert.Equal("10800", TestHelpers.Find<TextBox>(dialog, "directPortTextBox").Text);
+                Assert.NotEqual('\0', TestHelpers.Find<TextBox>(dialog, "emailPasswordTextBox").PasswordChar);
 
                 TestHelpers.Find<TextBox>(dialog, "emailHostTextBox").Text = "smtp.example.com";
                 TestHelpers.Find<TextBox>(dialog, "emailPortTextBox").Text = "2525";

@@ -67,7 +67,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             blockValueChanged = true;
             valueNumericUpDown.Value = value;
             currValue = value;
-            string s = valueNumericUpDown.Value.ToString();
+            string s = valueNumericUpDown.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var i = s.IndexOf('.');
             // decimal keeps trailing zeros in its string form, so 2.50 shows two places and 3
             // shows none.

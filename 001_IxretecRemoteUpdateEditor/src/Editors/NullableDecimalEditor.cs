@@ -101,7 +101,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
 
             // decimal value includes extraneous digits
             // set the number of decimal places by looking at the number as a string
-            string valueString = this.valueNumericUpDown.Value.ToString();
+            string valueString = this.valueNumericUpDown.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             int index = valueString.IndexOf('.');
             // Shows as many decimals as the value carries: 2.50 gives 2 places, 7 gives 0.
             this.valueNumericUpDown.DecimalPlaces = index == -1 ? 0 : valueString.Substring(index + 1).Length;

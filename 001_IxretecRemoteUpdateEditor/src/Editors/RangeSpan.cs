@@ -84,8 +84,9 @@ namespace Ixretec.RemoteUpdateEditor.Editors
         /// </summary>
         public long Count()
         {
-            // The cast truncates; for 0-10:2 this is (10 / 2) + 1 = 6.
-            return (long)((Max - Min) / Step) + 1;
+            // An off-grid Max counts as one more value: for 0-10:2 this is (10 / 2) + 1 = 6, and
+            // for 0-10:3 it is 4 + 1 = 5.
+            return (long)decimal.Ceiling((Max - Min) / Step) + 1;
         }
 
         /// <summary>
@@ -149,8 +150,10 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             if (value <= Min)
                 return Min;
             decimal d = (value - Min)/Step;
-            // Halfway points round up toward Max: for 0-10:2, 3 gives 4.
-            return Min + decimal.Round(d, MidpointRounding.AwayFromZero)*Step;
+            // Halfway points round up toward Max: for 0-10:2, 3 gives 4. An off-grid Max wins
+            // when it is as near: for 0-10:3, 9.5 gives 10.
+            d = Min + decimal.Round(d, MidpointRounding.AwayFromZero)*Step;
+            return (d > Max || Max - value <= Math.Abs(value - d)) ? Max : d;
         }
 
         /// <summary>

@@ -76,23 +76,23 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             }
 
             // Checking a button raises OnRadioButtonCheckedChanged, which fills the spinners from
-            // currValue for the first time.
+            // currValue for the first time, so the value's size picks the largest unit it reaches.
             if (
-                (daysNumericUpDown.Value > 0) 
+                (daysRadioButton.Enabled && currValue >= 24 * 60 * 60) 
                 || (daysRadioButton.Enabled && !hoursRadioButton.Enabled)
                 )
             {
                 daysRadioButton.Checked = true;
             }
             else if (
-                (hoursNumericUpDown.Value > 0)
+                (hoursRadioButton.Enabled && currValue >= 60 * 60)
                 || (hoursRadioButton.Enabled && !minutesRadioButton.Enabled)
                 )
             {
                 hoursRadioButton.Checked = true;
             }
             else if (
-                (minutesNumericUpDown.Value > 0)
+                (minutesRadioButton.Enabled && currValue >= 60)
                 || (minutesRadioButton.Enabled && !secondsRadioButton.Enabled)
                 )
             {
