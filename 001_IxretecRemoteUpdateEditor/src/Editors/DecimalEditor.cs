@@ -67,11 +67,11 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             blockValueChanged = true;
             valueNumericUpDown.Value = value;
             currValue = value;
-            string s = valueNumericUpDown.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            var i = s.IndexOf('.');
+            string valueString = valueNumericUpDown.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            int index = valueString.IndexOf('.');
             // decimal keeps trailing zeros in its string form, so 2.50 shows two places and 3
             // shows none.
-            valueNumericUpDown.DecimalPlaces = (i == -1) ? 0 : s.Substring(i + 1).Length;
+            valueNumericUpDown.DecimalPlaces = (index == -1) ? 0 : valueString.Substring(index + 1).Length;
             blockValueChanged = false;
         }
     }

@@ -11,12 +11,12 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             InitializeComponent();
             this.label.Text = label;
 
-            foreach (var i in values)
+            foreach (var namedValue in values)
             {
-                valueComboBox.Items.Add(i);
+                valueComboBox.Items.Add(namedValue);
                 // Each match moves the selection, so with duplicate values the last one wins. With
                 // no match nothing is selected.
-                if (i.Value.Equals(value))
+                if (namedValue.Value.Equals(value))
                 {
                     valueComboBox.SelectedIndex = valueComboBox.Items.Count - 1;
                 }

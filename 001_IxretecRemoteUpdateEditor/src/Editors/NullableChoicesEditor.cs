@@ -126,7 +126,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors {
 				else {
 					// Starting from the initial value keeps bits no box covers: 0x13 with boxes
 					// 0x01 and 0x02 cleared gives 0x10.
-					int tempValue = value.HasValue ? value.GetValueOrDefault() : 0;
+					int tempValue = value.GetValueOrDefault();
 					foreach (CheckBox checkBox in this.checkBoxesPanel.Controls) {
 						if (checkBox.Checked) {
 							tempValue |= (int)checkBox.Tag;

@@ -36,7 +36,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
                 spans.Add(new RangeSpan(token));
         }
 
-        public Range(decimal min, decimal max) : this(new[] { new RangeSpan(min, max) })
+        public Range(decimal min, decimal max) : this(new RangeSpan(min, max))
         {
         }
         
@@ -185,14 +185,14 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             decimal nearestValue = 0;
             foreach (RangeSpan span in Spans)
             {
-                decimal s = span.Nearest(value);
-                decimal delta = Math.Abs(s - value);
+                decimal spanNearest = span.Nearest(value);
+                decimal delta = Math.Abs(spanNearest - value);
                 // For "0-10:2,15" and 13, the first span gives 10 (delta 3) and the second gives
                 // 15 (delta 2), so 15 wins. Ties keep the earlier span.
                 if (delta < minDelta)
                 {
                     minDelta = delta;
-                    nearestValue = s;
+                    nearestValue = spanNearest;
                     containingSpan = span;
                 }
             }

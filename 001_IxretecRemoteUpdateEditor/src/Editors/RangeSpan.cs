@@ -121,7 +121,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             decimal d = (value - Min)/Step;
             // An on-grid value steps back one; an off-grid value floors. For 0-10:3, 7 gives 6, 6
             // gives 3, and 10 gives 9.
-            return Min + (d%1 == 0 ? --d : decimal.Floor(d))*Step;
+            return Min + (d%1 == 0 ? d - 1 : decimal.Floor(d))*Step;
         }        
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
                 return Min;
             decimal d = (value - Min)/Step;
             // For 0-10:3, 7 gives 9, and 9 gives 12, which is clamped to 10.
-            d = Min + (d%1 == 0 ? ++d : decimal.Ceiling(d))*Step;
+            d = Min + (d%1 == 0 ? d + 1 : decimal.Ceiling(d))*Step;
             return (d > Max) ? Max : d;
         }
 

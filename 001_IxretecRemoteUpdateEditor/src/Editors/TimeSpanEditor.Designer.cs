@@ -40,24 +40,24 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             this.daysRadioButton = new System.Windows.Forms.RadioButton();
             this.hoursRadioButton = new System.Windows.Forms.RadioButton();
             this.minutesRadioButton = new System.Windows.Forms.RadioButton();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.spinnersPanel = new System.Windows.Forms.Panel();
             this.secondsPanel = new System.Windows.Forms.Panel();
             this.minutesPanel = new System.Windows.Forms.Panel();
             this.hoursPanel = new System.Windows.Forms.Panel();
             this.daysPanel = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.unitRadioButtonsPanel = new System.Windows.Forms.Panel();
             this.secondsRadioButton = new System.Windows.Forms.RadioButton();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.secondsNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.minutesNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hoursNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.daysNumericUpDown)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.spinnersPanel.SuspendLayout();
             this.secondsPanel.SuspendLayout();
             this.minutesPanel.SuspendLayout();
             this.hoursPanel.SuspendLayout();
             this.daysPanel.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.unitRadioButtonsPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // label
@@ -229,16 +229,16 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             this.minutesRadioButton.UseVisualStyleBackColor = true;
             this.minutesRadioButton.CheckedChanged += new System.EventHandler(this.OnRadioButtonCheckedChanged);
             // 
-            // panel1
+            // spinnersPanel
             // 
-            this.panel1.Controls.Add(this.secondsPanel);
-            this.panel1.Controls.Add(this.minutesPanel);
-            this.panel1.Controls.Add(this.hoursPanel);
-            this.panel1.Controls.Add(this.daysPanel);
-            this.panel1.Location = new System.Drawing.Point(3, 18);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(330, 23);
-            this.panel1.TabIndex = 102;
+            this.spinnersPanel.Controls.Add(this.secondsPanel);
+            this.spinnersPanel.Controls.Add(this.minutesPanel);
+            this.spinnersPanel.Controls.Add(this.hoursPanel);
+            this.spinnersPanel.Controls.Add(this.daysPanel);
+            this.spinnersPanel.Location = new System.Drawing.Point(3, 18);
+            this.spinnersPanel.Name = "spinnersPanel";
+            this.spinnersPanel.Size = new System.Drawing.Size(330, 23);
+            this.spinnersPanel.TabIndex = 102;
             // 
             // secondsPanel
             // 
@@ -280,16 +280,16 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             this.daysPanel.Size = new System.Drawing.Size(84, 23);
             this.daysPanel.TabIndex = 99;
             // 
-            // panel2
+            // unitRadioButtonsPanel
             // 
-            this.panel2.Controls.Add(this.secondsRadioButton);
-            this.panel2.Controls.Add(this.minutesRadioButton);
-            this.panel2.Controls.Add(this.hoursRadioButton);
-            this.panel2.Controls.Add(this.daysRadioButton);
-            this.panel2.Location = new System.Drawing.Point(3, 47);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(271, 22);
-            this.panel2.TabIndex = 103;
+            this.unitRadioButtonsPanel.Controls.Add(this.secondsRadioButton);
+            this.unitRadioButtonsPanel.Controls.Add(this.minutesRadioButton);
+            this.unitRadioButtonsPanel.Controls.Add(this.hoursRadioButton);
+            this.unitRadioButtonsPanel.Controls.Add(this.daysRadioButton);
+            this.unitRadioButtonsPanel.Location = new System.Drawing.Point(3, 47);
+            this.unitRadioButtonsPanel.Name = "unitRadioButtonsPanel";
+            this.unitRadioButtonsPanel.Size = new System.Drawing.Size(271, 22);
+            this.unitRadioButtonsPanel.TabIndex = 103;
             // 
             // secondsRadioButton
             // 
@@ -307,18 +307,18 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.unitRadioButtonsPanel);
+            this.Controls.Add(this.spinnersPanel);
             this.Name = "TimeSpanEditor";
             this.Size = new System.Drawing.Size(338, 71);
-            this.Controls.SetChildIndex(this.panel1, 0);
-            this.Controls.SetChildIndex(this.panel2, 0);
+            this.Controls.SetChildIndex(this.spinnersPanel, 0);
+            this.Controls.SetChildIndex(this.unitRadioButtonsPanel, 0);
             this.Controls.SetChildIndex(this.label, 0);
             ((System.ComponentModel.ISupportInitialize)(this.secondsNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.minutesNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hoursNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.daysNumericUpDown)).EndInit();
-            this.panel1.ResumeLayout(false);
+            this.spinnersPanel.ResumeLayout(false);
             this.secondsPanel.ResumeLayout(false);
             this.secondsPanel.PerformLayout();
             this.minutesPanel.ResumeLayout(false);
@@ -327,8 +327,8 @@ namespace Ixretec.RemoteUpdateEditor.Editors
             this.hoursPanel.PerformLayout();
             this.daysPanel.ResumeLayout(false);
             this.daysPanel.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.unitRadioButtonsPanel.ResumeLayout(false);
+            this.unitRadioButtonsPanel.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -347,12 +347,12 @@ namespace Ixretec.RemoteUpdateEditor.Editors
         private System.Windows.Forms.RadioButton daysRadioButton;
         private System.Windows.Forms.RadioButton hoursRadioButton;
         private System.Windows.Forms.RadioButton minutesRadioButton;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel spinnersPanel;
         private System.Windows.Forms.Panel daysPanel;
         private System.Windows.Forms.Panel secondsPanel;
         private System.Windows.Forms.Panel minutesPanel;
         private System.Windows.Forms.Panel hoursPanel;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel unitRadioButtonsPanel;
         private System.Windows.Forms.RadioButton secondsRadioButton;
         private System.Windows.Forms.ToolTip toolTip;
 

@@ -23,7 +23,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
         }
 
         public TimeSpanEditor(string label, TimeSpan value, int min, int max, int increment)
-            : this(label, value, new Range(new RangeSpan[]{new RangeSpan(min, max, increment)}))
+            : this(label, value, new Range(new RangeSpan(min, max, increment)))
         {
         }
 
@@ -157,8 +157,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
                 // lies above.
                 if (!range.Contains(currValue))
                 {
-                    decimal? next = range.Next(currValue);
-                    currValue = (int) (next ?? range.Max());
+                    currValue = (int) (range.Next(currValue) ?? range.Max());
                 }
             }
             else // 0.75
@@ -168,8 +167,7 @@ namespace Ixretec.RemoteUpdateEditor.Editors
                 // none lies below.
                 if (!range.Contains(currValue))
                 {
-                    decimal? prev = range.Previous(currValue);
-                    currValue = (int)(prev ?? range.Min());
+                    currValue = (int)(range.Previous(currValue) ?? range.Min());
                 }
             }
 
@@ -231,14 +229,14 @@ namespace Ixretec.RemoteUpdateEditor.Editors
                 daysNumericUpDown.Value = currValue / (24 * 60 * 60);
                 hoursNumericUpDown.Value = (currValue % (24 * 60 * 60)) / (60 * 60);
                 minutesNumericUpDown.Value = (currValue % (60 * 60)) / 60;
-                secondsNumericUpDown.Value = (currValue % (60));
+                secondsNumericUpDown.Value = currValue % 60;
             }
             else if (hoursRadioButton.Checked)
             {
                 daysNumericUpDown.Value = 0;
                 hoursNumericUpDown.Value = currValue / (60 * 60);
                 minutesNumericUpDown.Value = (currValue % (60 * 60)) / 60;
-                secondsNumericUpDown.Value = currValue % (60);
+                secondsNumericUpDown.Value = currValue % 60;
             }
             else if (minutesRadioButton.Checked)
             {
