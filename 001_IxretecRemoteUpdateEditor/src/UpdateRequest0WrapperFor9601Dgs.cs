@@ -132,13 +132,13 @@ namespace Ixretec.RemoteUpdateEditor
                 case Setting.Timings:
                     // Defaults to 5 minutes between reports and 1275 seconds of trying, which the
                     // help text describes as trying until the next report.
-                    this.request.IncludeTimings((ushort)5, (ushort)1275);
+                    this.request.IncludeTimings(5, 1275);
                     break;
                 case Setting.Callable:
                     this.request.IncludeCallable(true);
                     break;
                  case Setting.DeliveryShortCode:
-                    this.request.IncludeDeliveryShortCode((byte)0);
+                    this.request.IncludeDeliveryShortCode(0);
                     break;
             }
 

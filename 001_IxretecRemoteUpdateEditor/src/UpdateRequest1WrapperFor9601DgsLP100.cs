@@ -116,13 +116,13 @@ namespace Ixretec.RemoteUpdateEditor
 		/// </summary>
 		public override int AddItem( NamedEnum profileType, byte profileNum, NamedEnum type )
 		{
-			Setting newSetkting = (Ixretec.RemoteUpdateEditor.UpdateRequest1WrapperFor9601DgsLP100.Setting)(type.Value);
+			Setting setting = (Setting) type.Value;
 
 			foreach( var item in items )
-				if( (Setting) item.Type.Value == newSetkting )
+				if( (Setting) item.Type.Value == setting )
 					return -1;
 
-			switch( newSetkting )
+			switch( setting )
 			{
 				case Setting.NormalTimings:
 					// New timings default to 5 minutes between reports and 1275 seconds of trying,
@@ -163,7 +163,7 @@ namespace Ixretec.RemoteUpdateEditor
 
 			// The display string is built after the Include call, so it shows the values the
 			// request now holds.
-			items.Add( new UpdateRequestWrapperItem( type, GetDisplayString( newSetkting ) ) );
+			items.Add( new UpdateRequestWrapperItem( type, GetDisplayString( setting ) ) );
 			return items.Count - 1;
 		}
 
@@ -290,14 +290,14 @@ namespace Ixretec.RemoteUpdateEditor
 					request.IncludeNormalTimings( tbr, ttkt );
 					break;
 				case Setting.TestTimings:
-					double tbr1 = ((TimeSpanEditor) editors[0]).Value.TotalMinutes;
-					ushort ttkt1 = (ushort) ((TimeSpanEditor) editors[1]).Value.TotalSeconds;
-					request.IncludeTestTimings( tbr1, ttkt1 );
+					double testTbr = ((TimeSpanEditor) editors[0]).Value.TotalMinutes;
+					ushort testTtkt = (ushort) ((TimeSpanEditor) editors[1]).Value.TotalSeconds;
+					request.IncludeTestTimings( testTbr, testTtkt );
 					break;
 				case Setting.EmergencyTimings:
-					double tbr2 = ((TimeSpanEditor) editors[0]).Value.TotalMinutes;
-					ushort ttkt2 = (ushort) ((TimeSpanEditor) editors[1]).Value.TotalSeconds;
-					request.IncludeEmergencyTimings( tbr2, ttkt2 );
+					double emergencyTbr = ((TimeSpanEditor) editors[0]).Value.TotalMinutes;
+					ushort emergencyTtkt = (ushort) ((TimeSpanEditor) editors[1]).Value.TotalSeconds;
+					request.IncludeEmergencyTimings( emergencyTbr, emergencyTtkt );
 					break;
 				case Setting.NormalCallable:
 					request.IncludeNormalCallable( ((BooleanEditor) editors[0]).Value );

@@ -172,12 +172,12 @@ namespace Ixretec.RemoteUpdateEditor
             // trying until the next report.
             switch (setting)
             {
-                case Setting.NormalTimings: this.request.IncludeNormalTimings(5, (ushort)1275); break;
-                case Setting.TestTimings: this.request.IncludeTestTimings(5, (ushort)1275); break;
-                case Setting.EmergencyTimings: this.request.IncludeEmergencyTimings(5, (ushort)1275); break;
-                case Setting.NormalAwakeTimings: this.request.IncludeNormalAwakeTimings(5, (ushort)1275); break;
-                case Setting.TestAwakeTimings: this.request.IncludeTestAwakeTimings(5, (ushort)1275); break;
-                case Setting.EmergencyAwakeTimings: this.request.IncludeEmergencyAwakeTimings(5, (ushort)1275); break;
+                case Setting.NormalTimings: this.request.IncludeNormalTimings(5, 1275); break;
+                case Setting.TestTimings: this.request.IncludeTestTimings(5, 1275); break;
+                case Setting.EmergencyTimings: this.request.IncludeEmergencyTimings(5, 1275); break;
+                case Setting.NormalAwakeTimings: this.request.IncludeNormalAwakeTimings(5, 1275); break;
+                case Setting.TestAwakeTimings: this.request.IncludeTestAwakeTimings(5, 1275); break;
+                case Setting.EmergencyAwakeTimings: this.request.IncludeEmergencyAwakeTimings(5, 1275); break;
                 case Setting.NormalCallable: this.request.IncludeNormalCallable(UpdateRequest2CallableValue.Off); break;
                 case Setting.TestCallable: this.request.IncludeTestCallable(UpdateRequest2CallableValue.Off); break;
                 case Setting.EmergencyCallable: this.request.IncludeEmergencyCallable(UpdateRequest2CallableValue.Off); break;
@@ -286,7 +286,7 @@ namespace Ixretec.RemoteUpdateEditor
 
                 case Setting.EmergencyAwakeTimings:
                     result.Add(new TimeSpanEditor("Time Between Reports", (int)(this.request.EmergencyAwakeTimeBetweenReports * 60), 0, 3888060, 30));
-                    result.Add(new TimeSpanEditor("Time to Keep Trying", (int)this.request.EmergencyAwakeTimeToKeepTrying, 0, 1275, 5));
+                    result.Add(new TimeSpanEditor("Time to Keep Trying", this.request.EmergencyAwakeTimeToKeepTrying, 0, 1275, 5));
                     break;
 
                 case Setting.NormalCallable:
@@ -527,11 +527,11 @@ namespace Ixretec.RemoteUpdateEditor
 
                 case Setting.EmergencySamePlaceSkipReports:
                     var esprm = ((DropDownEditor<UpdateRequest2SamePlaceSkipReportsMode>)editors[0]).Value;
-                    var espr = (ushort)((DecimalEditor)editors[1]).Value;
+                    var esprr = (ushort)((DecimalEditor)editors[1]).Value;
                     var esprcbs = (ushort)((DecimalEditor)editors[2]).Value;
                     var esprcts = (ushort)((DecimalEditor)editors[3]).Value;
 
-                    this.request.IncludeEmergencySamePlaceSkipReports(esprm, espr, esprcbs, esprcts);
+                    this.request.IncludeEmergencySamePlaceSkipReports(esprm, esprr, esprcbs, esprcts);
                     break;
 
                 case Setting.DeliveryShortCode:
@@ -577,15 +577,15 @@ namespace Ixretec.RemoteUpdateEditor
                 case Setting.OutputPinStates:
                     // Same bit packing as the pins setup, but over six pins. All six checked gives
                     // 63.
-                    byte ops1 = 0;
-                    if (((BooleanEditor)editors[0]).Value) ops1 |= 1;
-                    if (((BooleanEditor)editors[1]).Value) ops1 |= 2;
-                    if (((BooleanEditor)editors[2]).Value) ops1 |= 4;
-                    if (((BooleanEditor)editors[3]).Value) ops1 |= 8;
-                    if (((BooleanEditor)editors[4]).Value) ops1 |= 16;
-                    if (((BooleanEditor)editors[5]).Value) ops1 |= 32;               
+                    byte outputPinStates = 0;
+                    if (((BooleanEditor)editors[0]).Value) outputPinStates |= 1;
+                    if (((BooleanEditor)editors[1]).Value) outputPinStates |= 2;
+                    if (((BooleanEditor)editors[2]).Value) outputPinStates |= 4;
+                    if (((BooleanEditor)editors[3]).Value) outputPinStates |= 8;
+                    if (((BooleanEditor)editors[4]).Value) outputPinStates |= 16;
+                    if (((BooleanEditor)editors[5]).Value) outputPinStates |= 32;               
 
-                    this.request.IncludeOutputPinStates(ops1);
+                    this.request.IncludeOutputPinStates(outputPinStates);
                     break;
             }
 
