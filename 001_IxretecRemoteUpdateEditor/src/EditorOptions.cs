@@ -39,22 +39,22 @@ namespace Ixretec.RemoteUpdateEditor
         {
             UpdateRequest3FieldInfo result = GetListFieldInfoBase(i);
 
-            string s;
-            if (ListFieldNames.TryGetValue(i, out s))
+            string name;
+            if (ListFieldNames.TryGetValue(i, out name))
             {
-                result.Name = s;
+                result.Name = name;
             }
 
-            string x;
-            if (ListFieldPrefixes.TryGetValue(i, out x))
+            string prefix;
+            if (ListFieldPrefixes.TryGetValue(i, out prefix))
             {
-                result.Prefix = x;
+                result.Prefix = prefix;
             }
 
-            string rs;
-            if (ListFieldRanges.TryGetValue(i, out rs))
+            string range;
+            if (ListFieldRanges.TryGetValue(i, out range))
             {
-                result.Range = new Range(rs);
+                result.Range = new Range(range);
             }
 
             return result;

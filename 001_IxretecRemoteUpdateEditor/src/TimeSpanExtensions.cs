@@ -14,7 +14,7 @@ namespace Ixretec.RemoteUpdateEditor
         /// Converts the value of a TimeSpan object to its display string equivalent.
         /// </summary>
         /// <returns>A display string.</returns>
-        public static string ToDisplayString(this System.TimeSpan value)
+        public static string ToDisplayString(this TimeSpan value)
         {
             StringBuilder builder = new StringBuilder();
             if (value.Days > 0)

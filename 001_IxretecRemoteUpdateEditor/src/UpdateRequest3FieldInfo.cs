@@ -4,7 +4,7 @@ using Ixretec.RemoteUpdateEditor.Editors;
 
 namespace Ixretec.RemoteUpdateEditor {
 	/// <summary>
-	/// Information about a specific field in a <see cref="UpdateRequest3ItemDefintion"/>.
+	/// Information about a specific field in a <see cref="UpdateRequest3ItemInfo"/>.
 	/// </summary>
 	public class UpdateRequest3FieldInfo {
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Ixretec.RemoteUpdateEditor {
 		}
 
 		/// <summary>
-		/// The <see cref="Ixretec.RemoteUpdateEditor.UpdateRequest3StoreAttribute"/> type.
+		/// The type of the matching parameter of the UpdateRequest3 Create method.
 		/// </summary>
 		public Type StoreType {
 			get;

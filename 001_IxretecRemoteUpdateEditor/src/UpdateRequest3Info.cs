@@ -17,7 +17,7 @@ namespace Ixretec.RemoteUpdateEditor
         private List<UpdateRequest3ItemInfo> availableItems;
         private UpdateRequest3ItemInfo currentItem;
         private UpdateRequest3FieldInfo currentField;
-        private int currentListField;
+        private int currentListFieldIndex;
 
         public List<UpdateRequest3ItemInfo> Items { get; set; }
 
@@ -384,7 +384,7 @@ namespace Ixretec.RemoteUpdateEditor
             // Items must exist before any Add call; the fluent chains start straight after
             // construction.
             Items = new List<UpdateRequest3ItemInfo>();
-            // Each field's second argument is its wire prefix. Prefixes are unique within an item,
+            // Each field's second argument is its display prefix. Prefixes are unique within an item,
             // for example N, O, P and C for Add Geofence. An empty prefix appears only on items
             // whose fields are positional, as in the single-field items.
             availableItems = new List<UpdateRequest3ItemInfo>
@@ -931,25 +931,25 @@ namespace Ixretec.RemoteUpdateEditor
             // of whatever currentField is at that moment. WithField must therefore select the List
             // field first; in AddContact that is field 1. The index persists until the next
             // WithListField call.
-            currentListField = index;
+            currentListFieldIndex = index;
             return this;
         }
 
         private UpdateRequest3Info SetListFieldName(string name)
         {
-            // Writes the display name for one slot of the list editor at currentListField. It
+            // Writes the display name for one slot of the list editor at currentListFieldIndex. It
             // depends on currentField having EditorOptions that carry per-slot name storage, as
             // the AddContact list field does.
-            currentField.EditorOptions.ListFieldNames[currentListField] = name;
+            currentField.EditorOptions.ListFieldNames[currentListFieldIndex] = name;
             return this;
         }
 
         private UpdateRequest3Info SetListFieldPrefix(string prefix)
         {
-            // Writes the wire prefix for one slot of the list editor. The catalogue's lambda
+            // Writes the display prefix for one slot of the list editor. The catalogue's lambda
             // supplies generic "F" + i prefixes; this overrides them per model. For example, slot
             // 0 becomes "N" in the TS 210 profile.
-            currentField.EditorOptions.ListFieldPrefixes[currentListField] = prefix;
+            currentField.EditorOptions.ListFieldPrefixes[currentListFieldIndex] = prefix;
             return this;
         }
 
@@ -957,7 +957,7 @@ namespace Ixretec.RemoteUpdateEditor
         {
             // Stores the range as a raw string for the list slot, unlike SetRange, which builds an
             // Editors.Range for an ordinary field.
-            currentField.EditorOptions.ListFieldRanges[currentListField] = range;
+            currentField.EditorOptions.ListFieldRanges[currentListFieldIndex] = range;
             return this;
         }
 

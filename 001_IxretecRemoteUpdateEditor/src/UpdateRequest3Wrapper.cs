@@ -157,7 +157,7 @@ namespace Ixretec.RemoteUpdateEditor
                 }
             }
 
-            itemTypes.Sort(((a, b) => string.Compare(a.Name, b.Name)));
+            itemTypes.Sort((a, b) => string.Compare(a.Name, b.Name));
 
             return itemTypes;
         }
@@ -256,8 +256,8 @@ namespace Ixretec.RemoteUpdateEditor
                 }
             }
 
-            // When no header matched, index is now items.Count or the first header. The new header
-            // is inserted there and the item follows it at index + 1. profileType must be non-null
+            // When no header matched, index is now items.Count. The new header is appended there
+            // and the item follows it at index + 1. profileType must be non-null
             // here, because a null profileType sets foundHeader.
             if (!foundHeader)
             {
@@ -309,8 +309,7 @@ namespace Ixretec.RemoteUpdateEditor
         {
             if (IsProfileType(items[index].Type))
             {
-                string warning = "All items for this header will also be removed. Continue?";
-                return warning;
+                return "All items for this header will also be removed. Continue?";
             }
             return base.GetRemoveItemWarning(index);
         }
@@ -536,7 +535,7 @@ namespace Ixretec.RemoteUpdateEditor
                 {
                     // The default counts seconds from 0001-01-01 UTC. One second is 10,000,000
                     // ticks, so a default of 60 gives 00:01:00 on that date.
-                    value = new DateTime((((long)GetDefaultValue(fieldInfo))) * 10000000L, DateTimeKind.Utc);
+                    value = new DateTime((long)GetDefaultValue(fieldInfo) * 10000000L, DateTimeKind.Utc);
                 }
                 else if (fieldInfo.StoreType == typeof(TimeSpan))
                 {
@@ -840,7 +839,7 @@ namespace Ixretec.RemoteUpdateEditor
             {
                 // NullableString fields default to null so that they show their null label. Other
                 // string fields default to empty.
-                return (field.EditorType == EditorType.NullableString) ? (string)null : string.Empty;
+                return (field.EditorType == EditorType.NullableString) ? null : string.Empty;
             }
         }
 
@@ -930,7 +929,7 @@ namespace Ixretec.RemoteUpdateEditor
             else if (valueType == typeof(IDictionary<int, string>) || (valueType == typeof(Dictionary<int, string>) && type == typeof(System.Collections.IList)) || type == typeof(IList<object>) || type == typeof(List<object>))
             {
                 IDictionary<int, string> dictValue = (IDictionary<int, string>)value;
-                System.Collections.IList listValue = (System.Collections.IList)Activator.CreateInstance(typeof(List<object>));
+                System.Collections.IList listValue = new List<object>();
                 foreach (var item in dictValue.OrderBy(x => x.Key))
                 {
                     while (listValue.Count < item.Key)
@@ -945,7 +944,7 @@ namespace Ixretec.RemoteUpdateEditor
             {
                 // The reverse of the conversion above. Null entries are skipped while the index
                 // still advances, so ["a", null, "c"] becomes {0:"a", 2:"c"}.
-                System.Collections.IDictionary dictValue = (System.Collections.IDictionary)Activator.CreateInstance(typeof(Dictionary<int, string>));
+                System.Collections.IDictionary dictValue = new Dictionary<int, string>();
                 int index = 0;
                 foreach (object item in (System.Collections.IEnumerable)value)
                 {
