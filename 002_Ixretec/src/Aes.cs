@@ -36,8 +36,7 @@ namespace Ixretec
                             cryptoStream.Write(bytes, 0, bytes.Length);
                             cryptoStream.FlushFinalBlock();
 
-                            var encryptedBytes = output.ToArray();
-                            return encryptedBytes;
+                            return output.ToArray();
                         }
                     }
                 }
@@ -76,8 +75,7 @@ namespace Ixretec
                             cryptoStream.Write(bytes, 0, bytes.Length);
                             cryptoStream.FlushFinalBlock();
 
-                            var decryptedBytes = output.ToArray();
-                            return decryptedBytes;
+                            return output.ToArray();
                         }
                     }
                 }

@@ -27,8 +27,7 @@ namespace Ixretec
         {
             var plain = Encoding.ASCII.GetBytes(asciiString);
             var encrypted = Aes.Encrypt(plain, Key);
-            var base64 = Convert.ToBase64String(encrypted);
-            return base64;
+            return Convert.ToBase64String(encrypted);
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace Ixretec
         {
             var encrypted = Convert.FromBase64String(base64String);
             var plain = Aes.Decrypt(encrypted, Key);
-            var asciiString = Encoding.ASCII.GetString(plain);
-            return asciiString;
+            return Encoding.ASCII.GetString(plain);
         }
     }
 }

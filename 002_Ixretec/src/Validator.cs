@@ -72,11 +72,8 @@ namespace Ixretec
         /// <returns>true means this key is valid.</returns>
         private static bool IsValidEncryptionKey(string value)
         {
-            var isValid =
-                value.Length == 64
+            return value.Length == 64
                 && value.ToUpper().All(x => char.IsDigit(x) || (x >= 'A' && x <= 'F'));
-
-            return isValid;
         }
 
         /// <summary>
@@ -86,8 +83,7 @@ namespace Ixretec
         /// <returns>true means this IMEI string is valid.</returns>
         private static bool IsValidImei(string value)
         {
-            var isValid = value.Length == 15 && value.All(char.IsDigit);
-            return isValid;
+            return value.Length == 15 && value.All(char.IsDigit);
         }
     }
 }
